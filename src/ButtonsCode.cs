@@ -126,13 +126,13 @@ public class ButtonsCode : MonoBehaviour
     }
 
     /// <summary>
-    /// Writes "Restart", not the "Restart1" key used elsewhere.
+    /// Clears "Restart1", so the level panel closes.
     /// </summary>
     public void Main()
     {
         AudioSource.PlayClipAtPoint(Click, transform.position);
 
-        PlayerPrefs.SetInt("Restart", 0);
+        PlayerPrefs.SetInt("Restart1", 0);
 
     }
 

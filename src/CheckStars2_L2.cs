@@ -4,10 +4,10 @@ public class CheckStars2_L2 : MonoBehaviour
 {
     void Awake()
     {
-        // Sets stars one and three but leaves two at 0.
+        // Writes a two-star result for level 2 on load.
         PlayerPrefs.SetInt("L2_S1", 1);
-        PlayerPrefs.SetInt("L2_S2", 0);
-        PlayerPrefs.SetInt("L2_S3", 1);
+        PlayerPrefs.SetInt("L2_S2", 1);
+        PlayerPrefs.SetInt("L2_S3", 0);
     }
 
 }
