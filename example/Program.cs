@@ -135,7 +135,9 @@ static class Program
 
     static MemberInfo Member(object holder, string name)
     {
-        return (holder as Type ?? holder.GetType()).GetMember(name, All).FirstOrDefault(m => m is FieldInfo || m is PropertyInfo);
+        // What a scene can set: public fields and properties, and private [SerializeField] fields.
+        return (holder as Type ?? holder.GetType()).GetMember(name, All).FirstOrDefault(m =>
+            m is FieldInfo f && (f.IsPublic || f.IsDefined(typeof(SerializeField))) || m is PropertyInfo p && p.GetMethod.IsPublic);
     }
 
     static object Target(object holder)

@@ -11,7 +11,7 @@ namespace admob
     public class Admob
     {
         static readonly Admob instance = new Admob();
-        public static bool Ready;
+        internal static bool Ready;
 
         public static Admob Instance() { return instance; }
 

@@ -4,7 +4,7 @@ namespace UnityEngine.Advertisements
 {
     public static class Advertisement
     {
-        public static bool Ready;
+        internal static bool Ready;
 
         public static void Initialize(string gameId) { Engine.Log.Add("Advertisement.Initialize " + gameId); }
 

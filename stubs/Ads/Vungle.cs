@@ -4,7 +4,7 @@ using UnityEngine;
 
 public static class Vungle
 {
-    public static bool Ready;
+    internal static bool Ready;
 
     public static void init(string appId, string[] placements) { Engine.Log.Add("Vungle.init " + appId + " " + string.Join(",", placements)); }
     public static void loadAd(string placementID) { Engine.Log.Add("Vungle.loadAd " + placementID); }
