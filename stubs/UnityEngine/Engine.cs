@@ -199,10 +199,6 @@ namespace UnityEngine
                 foreach (var component in gameObject.components) component.destroyed = true;
                 foreach (var child in gameObject.transform.Children) Destroy(child.gameObject);
             }
-            else if (obj is Component component)
-            {
-                component.gameObject.components.Remove(component);
-            }
         }
 
         internal static void DestroyLater(Object obj, float seconds)
