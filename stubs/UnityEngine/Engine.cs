@@ -98,17 +98,18 @@ namespace UnityEngine
                 var type = field.FieldType;
                 var value = field.GetValue(target);
                 string path = prefix + field.Name;
-                if (value == null && type == typeof(GameObject)) value = new GameObject(path);
-                else if (value == null && type == typeof(GameObject[])) value = Enumerable.Range(0, n).Select(i => new GameObject(path + "[" + i + "]")).ToArray();
-                else if (value == null && type == typeof(Transform)) value = new GameObject(path).transform;
-                else if (value == null && typeof(Component).IsAssignableFrom(type)) value = new GameObject(path).AddComponent(type);
-                else if (value == null && type == typeof(AudioClip)) value = new AudioClip { name = path };
-                else if (IsSerializable(type))
+                if (IsSerializable(type))
                 {
                     value = value ?? Activator.CreateInstance(type);
                     FillFields(value, path + "/", n);
                 }
-                else if (type.IsArray && IsSerializable(type.GetElementType()) && value == null)
+                else if (value != null) continue;
+                else if (type == typeof(GameObject)) value = new GameObject(path);
+                else if (type == typeof(GameObject[])) value = Enumerable.Range(0, n).Select(i => new GameObject(path + "[" + i + "]")).ToArray();
+                else if (type == typeof(Transform)) value = new GameObject(path).transform;
+                else if (typeof(Component).IsAssignableFrom(type)) value = new GameObject(path).AddComponent(type);
+                else if (type == typeof(AudioClip)) value = new AudioClip { name = path };
+                else if (type.IsArray && IsSerializable(type.GetElementType()))
                 {
                     var array = Array.CreateInstance(type.GetElementType(), n);
                     for (int i = 0; i < n; i++)
@@ -118,6 +119,7 @@ namespace UnityEngine
                     }
                     value = array;
                 }
+                else continue;
                 field.SetValue(target, value);
             }
         }
