@@ -79,7 +79,7 @@ namespace UnityEngine
             for (int i = 0; i < Math.Ceiling(seconds / FrameTime - Epsilon); i++) Step();
         }
 
-        // A scene load's stand-in: every null scene field gets a new object, n of them to an array.
+        // A scene load's stand-in: every null scene field gets a new object, or "" for a string, n of them to an array.
         public static void Fill(Component component, int n)
         {
             FillFields(component, component.name + "/", n);
@@ -104,6 +104,7 @@ namespace UnityEngine
                     FillFields(value, path + "/", n);
                 }
                 else if (value != null) continue;
+                else if (type == typeof(string)) value = "";
                 else if (type == typeof(GameObject)) value = new GameObject(path);
                 else if (type == typeof(GameObject[])) value = Enumerable.Range(0, n).Select(i => new GameObject(path + "[" + i + "]")).ToArray();
                 else if (type == typeof(Transform)) value = new GameObject(path).transform;
