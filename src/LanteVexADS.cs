@@ -341,9 +341,9 @@ public class LanteVexADS : MonoBehaviour
                    
 
                     Debug.Log ("Displaying ADs");
+                    // Only reached after the file downloads; a failed connection leaves once false.
+                    once = true;
                 }
-                // Only reached after the file downloads; a failed connection leaves once false.
-                once = true;
             }
     }
 

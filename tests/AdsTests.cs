@@ -81,6 +81,7 @@ public class AdsTests
         ads.URL = "file:///no/such/ads.xml";
         Engine.Run(0.1f);
         Assert.True(Scene.Logged("Debug.Log Connection Error"));
+        Assert.False(LanteVexADS.once);
         Assert.False(LanteVexADS.interIsReady);
         Assert.All(new[] { LanteVexADS.showads, LanteVexADS.backAD, LanteVexADS.exitAD, LanteVexADS.loadingAD,
             LanteVexADS.pauseAD, LanteVexADS.completeAD, LanteVexADS.failedAD }, Assert.Empty);
