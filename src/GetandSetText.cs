@@ -17,7 +17,7 @@ public class GetandSetText : MonoBehaviour {
         DriverNamePannel.SetActive(false);
         // The name is stored under "ShowName", which Start reads back the next time the scene
         // loads.
-        PlayerPrefs.SetString("ShowName", DriverName.text.ToString());
+        PlayerPrefs.SetString("ShowName", DriverName.text);
 
 
         ShowName.text = PlayerPrefs.GetString("ShowName");
